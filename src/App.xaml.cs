@@ -1,0 +1,8 @@
+using System.Windows;
+
+namespace DSon
+{
+    public partial class App : Application
+    {
+    }
+}
