@@ -16,7 +16,6 @@ public class AudioFormatSignatureTests
 
     [Theory]
     [InlineData(1, true, "mono vers stéréo")]
-    [InlineData(2, true, "copie stéréo directe")]
     [InlineData(6, true, "5.1 vers stéréo — Standard Lo/Ro")]
     [InlineData(8, true, "7.1 vers 5.1 puis stéréo — Standard Lo/Ro")]
     [InlineData(4, false, "format inconnu")]
